@@ -16,7 +16,7 @@ namespace XMLInvoiceDetails
 			XmlSerializer serializer = new XmlSerializer(typeof(Invoice)); 
 			// The relative name puts the file in the process's current directory, and an existing
 			// file there is overwritten.
-			TextWriter writer = new StreamWriter("InvoiceSave.xml"); 
+			using TextWriter writer = new StreamWriter("InvoiceSave.xml"); 
 			serializer.Serialize(writer, Inv); 
 			writer.Close();
 		}

@@ -71,10 +71,8 @@ namespace XMLInvoiceDetails
 		public void SaveInvoice(Object Inv)
 		{
 			XmlSerializer xs = new XmlSerializer(typeof(Invoice));
-			TextWriter tw = new StreamWriter("InvoiceSave.xml");
+			using TextWriter tw = new StreamWriter("InvoiceSave.xml");
 			xs.Serialize(tw,Inv);
-			// If Serialize throws, this line is skipped and the writer stays open, leaving the
-			// file locked and possibly partly written.
 			tw.Close();
 		}
 	}

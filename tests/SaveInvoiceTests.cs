@@ -51,5 +51,7 @@ public class SaveInvoiceTests : IDisposable
         Invoice invoice = new Invoice();
         invoice.InvoiceItems.Add("not an item");
         Assert.Throws<InvalidOperationException>(() => functions.SaveInvoice(invoice));
+        // The failed save must have closed its file, so it can be opened for sole use.
+        File.Open("InvoiceSave.xml", FileMode.Open, FileAccess.Read, FileShare.None).Dispose();
     }
 }
