@@ -18,7 +18,6 @@ namespace XMLInvoiceDetails
 			// file there is overwritten.
 			using TextWriter writer = new StreamWriter("InvoiceSave.xml"); 
 			serializer.Serialize(writer, Inv); 
-			writer.Close();
 		}
 
 		/// <summary>

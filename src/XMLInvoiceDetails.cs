@@ -73,7 +73,6 @@ namespace XMLInvoiceDetails
 			XmlSerializer xs = new XmlSerializer(typeof(Invoice));
 			using TextWriter tw = new StreamWriter("InvoiceSave.xml");
 			xs.Serialize(tw,Inv);
-			tw.Close();
 		}
 	}
 	#endregion
