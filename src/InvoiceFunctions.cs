@@ -1,4 +1,3 @@
-using XMLInvoiceDetails;
 using System.Xml.Serialization;
 using System.IO;
 using System.Collections;
