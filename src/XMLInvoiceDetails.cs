@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Xml;
 using System.Collections;
 using System.Xml.Serialization;
 
