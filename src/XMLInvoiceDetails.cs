@@ -54,7 +54,7 @@ namespace XMLInvoiceDetails
 		/// ArrayList is untyped; only InvoiceItem entries are declared to the serializer, so adding
 		/// any other type makes serialization fail.
 		/// </summary>
-		[XmlArrayAttribute("InvoiceItems")]
+		[XmlArray("InvoiceItems")]
 		[XmlArrayItem("InvoiceItem",typeof(InvoiceItem))] 
 		public ArrayList InvoiceItems = new ArrayList();
 	}
